@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+public class AS_RagdollReplace : MonoBehaviour {
+	public GameObject LootAtObject;
+	// Use this for initialization
+	void Start () {
+		if (LootAtObject == null) {
+			LootAtObject = transform.root.gameObject;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update have empty bodies, so enabling or disabling this changes nothing.
+/// </summary>
+public class animalHitBody : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+   
+}
