@@ -37,9 +37,9 @@ public class EscapeEnemyyy : MonoBehaviour {
 		
 		destinationPoint = GameObject.FindGameObjectsWithTag ("DestinationPoint");
 
-		// Integer Random.Range excludes the maximum, so with 3 points the index is 0 or 1. At
+		// Integer Random.Range excludes the maximum, so with 3 points the index is 0, 1 or 2. At
 		// least one DestinationPoint must exist.
-		int index = UnityEngine.Random.Range (0, destinationPoint.Length - 1);
+		int index = UnityEngine.Random.Range (0, destinationPoint.Length);
 
 		transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(destinationPoint[index].transform.position - transform.position), Time.deltaTime * 1);
 		

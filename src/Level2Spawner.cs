@@ -33,7 +33,6 @@ public class Level2Spawner : MonoBehaviour {
 		RenderSettings.fogColor = new Color32(18, 62, 29, 255);
 
 		allPos = GameObject.FindGameObjectsWithTag ("EnemyGenPos");
-		// A new int array is all zeros. This matters for the repeat check below.
 		arr = new int[3];
 
 		AssignValuesInArray (3);
@@ -64,9 +63,9 @@ public class Level2Spawner : MonoBehaviour {
 		{
 			num = Random.Range(0, 4); // maximum enemy generator position
 			bool isSame = false;
-			// Unfilled entries still hold 0, so 0 is always rejected. Range(0, 4) therefore yields
-			// 1, 2 and 3 in random order. At least four EnemyGenPos objects are needed.
-			for(int i = 0; i < levelNumber; i ++)
+			// Only the filled entries are compared, so any of 0 to 3 can be drawn. At least four
+			// EnemyGenPos objects are needed.
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{

@@ -53,15 +53,15 @@ public class Level3Spawner : MonoBehaviour {
 		int num;
 		int	index = 0;
 
-		// The loop ends only if levelNumber is no more than the count of nonzero values
-		// Random.Range can return.
+		// The loop ends only if levelNumber is no more than the count of values Random.Range can
+		// return.
 		while(index < levelNumber)
 		{
 			num = Random.Range(0, 4); // maximum enemy generator position
 			bool isSame = false;
-			// Unfilled entries are 0, so 0 never passes. The three picks are 1, 2 and 3 in random
-			// order, which needs four EnemyGenPos objects.
-			for(int i = 0; i < levelNumber; i ++)
+			// Only the filled entries are compared, so the three picks come from 0 to 3, which
+			// needs four EnemyGenPos objects.
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{

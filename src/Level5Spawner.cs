@@ -60,9 +60,9 @@ public class Level5Spawner : MonoBehaviour {
 		{
 			num = Random.Range(0, 4); // maximum enemy generator position
 			bool isSame = false;
-			// Unfilled entries are 0, so 0 is always rejected and the picks come from 1 to 3. At
-			// least four EnemyGenPos objects are needed.
-			for(int i = 0; i < levelNumber; i ++)
+			// Only the filled entries are compared, so the picks come from 0 to 3. At least four
+			// EnemyGenPos objects are needed.
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{

@@ -57,9 +57,9 @@ public class Level6Spawner : MonoBehaviour {
 		{
 			num = Random.Range(0, 5); // maximum enemy generator position
 			bool isSame = false;
-			// 0 is always found among the unfilled entries, so the picks are three distinct values
-			// from 1 to 4.
-			for(int i = 0; i < levelNumber; i ++)
+			// Only the filled entries are compared, so the picks are three distinct values from 0
+			// to 4.
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{

@@ -58,12 +58,12 @@ public class Level7Spawner : MonoBehaviour {
 		
 		while(index < levelNumber)
 		{
-			// With 0 always rejected, Range(0, 6) leaves exactly 1 to 5, so all five are used in
-			// random order. At least six EnemyGenPos objects are needed, and a levelNumber above 5
-			// would loop forever.
+			// Only the filled entries are compared, so five of 0 to 5 are used in random order. At
+			// least six EnemyGenPos objects are needed, and a levelNumber above 6 would loop
+			// forever.
 			num = Random.Range(0, 6); // maximum enemy generator position
 			bool isSame = false;
-			for(int i = 0; i < levelNumber; i ++)
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{

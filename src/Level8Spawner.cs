@@ -56,11 +56,11 @@ public class Level8Spawner : MonoBehaviour {
 		
 		while(index < levelNumber)
 		{
-			// 0 is always rejected, so the five picks are 1 to 5 in random order. At least six
-			// EnemyGenPos objects are needed. A levelNumber above 5 would never end.
+			// Only the filled entries are compared, so the five picks come from 0 to 5. At least
+			// six EnemyGenPos objects are needed. A levelNumber above 6 would never end.
 			num = Random.Range(0, 6); // maximum enemy generator position
 			bool isSame = false;
-			for(int i = 0; i < levelNumber; i ++)
+			for(int i = 0; i < index; i ++)
 			{
 				if(arr[i] == num)
 				{
