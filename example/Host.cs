@@ -8,6 +8,17 @@ using UnityEngine;
 /// </summary>
 public static class Host {
 
+	/// <summary>
+	/// The frame that takes the input, and one more, so that what it turned on has started before
+	/// the next command.
+	/// </summary>
+	static string Frames()
+	{
+		Engine.Frame();
+		Engine.Frame();
+		return null;
+	}
+
 	public static string Execute(string line)
 	{
 		string[] parts = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
@@ -22,8 +33,7 @@ public static class Host {
 				KeyCode key;
 				if (!Enum.TryParse(arg, true, out key)) return "No such key: " + arg;
 				Input.PressKey(key);
-				Engine.Frame();
-				return null;
+				return Frames();
 			case "look": return Look(arg);
 			case "wait":
 				float seconds;
@@ -46,8 +56,7 @@ public static class Host {
 		UIButton button = target.GetComponent<UIButton>();
 		if (button && !button.isEnabled) return name + " is disabled";
 		target.SendMessage("OnClick");
-		Engine.Frame();
-		return null;
+		return Frames();
 	}
 
 	public static string Send(string name, string message, bool value)
@@ -55,8 +64,7 @@ public static class Host {
 		GameObject target = GameObject.Find(name);
 		if (!target) return "No active object named " + name;
 		target.SendMessage(message, value);
-		Engine.Frame();
-		return null;
+		return Frames();
 	}
 
 	/// <summary>Turns the aim, through the look input, onto the nearest active object with that name or tag.</summary>
@@ -76,8 +84,7 @@ public static class Host {
 		if (yaw < -180) yaw += 360;
 		Input.SetAxis("Mouse X", yaw);
 		Input.SetAxis("Mouse Y", Pitch(want) - Pitch(have));
-		Engine.Frame();
-		return null;
+		return Frames();
 	}
 
 	static GameObject Nearest(Transform t, string nameOrTag, Vector3 from, GameObject nearest)

@@ -188,18 +188,28 @@ namespace UnityEngine
 			objects.Remove(go);
 		}
 
+		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+
 		/// <summary>Calls a method by name, private ones and those of base classes included.</summary>
 		internal static object Call(object target, string method, object[] args)
 		{
 			int count = args == null ? 0 : args.Length;
-			for (Type t = target.GetType(); t != null; t = t.BaseType)
-				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (m.Name == method && m.GetParameters().Length == count)
-					{
-						try { return m.Invoke(target, args); }
-						catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-					}
-			return null;
+			string key = target.GetType().FullName + "." + method + "/" + count;
+			MethodInfo found;
+			if (!methods.TryGetValue(key, out found))
+			{
+				for (Type t = target.GetType(); t != null && found == null; t = t.BaseType)
+					foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (m.Name == method && m.GetParameters().Length == count) found = m;
+				methods[key] = found;
+			}
+			if (found == null) return null;
+			try { return found.Invoke(target, args); }
+			catch (TargetInvocationException e)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				return null;
+			}
 		}
 	}
 }
