@@ -33,7 +33,7 @@ public static class Program {
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine("Error: " + e.GetType().Name + ": " + e.Message + e.StackTrace);
+				Console.WriteLine("Error: " + e.GetType().Name + ": " + e.Message);
 			}
 		}
 	}

@@ -72,6 +72,43 @@ static class Play
 		Engine.Run(seconds);
 	}
 
+	/// <summary>A body for the enemy kinds the example has none of: agent, animations, collider.</summary>
+	public static GameObject Body(string name, float x, float z, string tag = "Enemy")
+	{
+		var body = new GameObject(name);
+		body.tag = tag;
+		body.transform.position = new Vector3(x, 0, z);
+		body.AddComponent<UnityEngine.AI.NavMeshAgent>();
+		body.AddComponent<Animator>();
+		body.AddComponent<Animation>();
+		body.AddComponent<Collider>().radius = 1;
+		return body;
+	}
+
+	/// <summary>A child fire point, off until an AI turns it on.</summary>
+	public static GameObject FirePoint(GameObject body)
+	{
+		var point = new GameObject("FirePoint");
+		point.transform.SetParent(body.transform);
+		point.SetActive(false);
+		return point;
+	}
+
+	/// <summary>Aims at the nearest object with that name or tag and fires.</summary>
+	public static void Shoot(string nameOrTag)
+	{
+		Assert.Null(Host.Look(nameOrTag));
+		Click("btnFire");
+	}
+
+	public static int Count(string name)
+	{
+		int n = 0;
+		foreach (GameObject root in Engine.SceneRoots())
+			if (root.name == name) n++;
+		return n;
+	}
+
 	public static GameObject Find(string name)
 	{
 		return GameObject.Find(name);
