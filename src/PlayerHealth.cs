@@ -11,9 +11,9 @@ public class PlayerHealth : MonoBehaviour {
 	public void DecreasePlayerHealth(float amount)
 	{
 		health -= amount;
-		print("Player health: " + health.ToString("0.0"));
-		// The rounding keeps ten hits of 0.1 at 0; the flag fails the mission once.
-		if(System.Math.Round(health, 3) <= 0 && !isDead)
+		print("Player health: " + health.ToString("0.00"));
+		// The flag fails the mission once.
+		if(health <= 0 && !isDead)
 		{
 			isDead = true;
 			GameObject.Find("LevelHandler").GetComponent<ScoreScript>().isMissionFailed = true;
