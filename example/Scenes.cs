@@ -186,8 +186,11 @@ public static class Scenes {
 		level.fpsMain = Make("FPSMain", player);
 		level.M24Gun = Make(GunNames[0], level.fpsMain, false, "myGuns");
 		GameObject secondGun = Make(GunNames[1], level.fpsMain, false, "myGuns");
+		// A head shot (triple damage) kills a soldier of 100 hp; one body shot does not.
 		guns.Guns = new[] { level.M24Gun.AddComponent<Gun>(), secondGun.AddComponent<Gun>() };
-		secondGun.GetComponent<Gun>().Damage = 60;
+		guns.Guns[0].Damage = 40;
+		guns.Guns[1].Damage = 60;
+		guns.Guns[0].HitForce = guns.Guns[1].HitForce = 10;
 		At(Make("FirePointt"), 0, 2, 1);
 
 		// The panels and their buttons.

@@ -10,8 +10,8 @@ public class Gun : MonoBehaviour
 	/// <summary>Set by the mission's first shot; GunHanddle.Start clears it.</summary>
 	public static bool isFired;
 
-	public int Damage = 40;
-	public float HitForce = 10f;
+	public int Damage;
+	public float HitForce;
 	bool zooming;
 
 	public bool Zooming

@@ -82,7 +82,7 @@ namespace UnityEngine
 				{
 					if (i.due > now + 1e-6 || !mb.invokes.Contains(i) || mb.destroyed) continue;
 					if (i.rate < 0) mb.invokes.Remove(i);
-					else i.due = Math.Max(i.due + i.rate, now);
+					else i.due = Math.Max(i.due + i.rate, now + 1e-5);
 					Call(mb, i.method, null);
 				}
 				for (int k = 0; k < mb.coroutines.Count; k++)

@@ -105,6 +105,16 @@ namespace UnityEngine
 				for (int i = 0; i < array.Length; i++) copy.SetValue(Remap(array[i], map), i);
 				return copy;
 			}
+			// A copy keeps its own lists and tables, as a serialized copy does.
+			if (value is IList || value is IDictionary)
+			{
+				var copy = Activator.CreateInstance(value.GetType());
+				if (value is IList)
+					foreach (object item in (IList)value) ((IList)copy).Add(Remap(item, map));
+				else
+					foreach (DictionaryEntry entry in (IDictionary)value) ((IDictionary)copy).Add(entry.Key, entry.Value);
+				return copy;
+			}
 			return value;
 		}
 

@@ -14,7 +14,6 @@ namespace UnityEngine
 
 	public class Collision
 	{
-		public GameObject gameObject;
 	}
 
 	public struct RaycastHit

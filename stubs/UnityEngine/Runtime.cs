@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum KeyCode { None, Escape, H }
+	public enum KeyCode { Escape, H }
 
 	public static class Time
 	{
