@@ -91,7 +91,7 @@ public class MenuTests
 		Play.Click("musicOf");
 		Assert.True(Play.Active("soundOn") && Play.Active("musicOn"));
 		Assert.True(source.isPlaying);
-		Assert.Equal(1, PlayerPrefs.GetInt("Sound"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Sound", 0));
 		Play.Click("btnBack");
 		Assert.Contains(source.played, c => c.name == "buttonClick");
 	}
@@ -116,14 +116,14 @@ public class MenuTests
 		Assert.False(Play.Active("btnRight"));
 		Assert.True(Play.Active("btnBuy") && !Play.Active("btnEquip"));
 		Play.Click("btnBuy");
-		Assert.Equal(1, PlayerPrefs.GetInt(Scenes.GunNames[3] + "Available"));
+		Assert.Equal(1, PlayerPrefs.GetInt(Scenes.GunNames[3] + "Available", 0));
 
 		Play.Click("btnLeft");
 		Assert.Equal("32000", Play.Find("priceLabel").GetComponent<UILabel>().text);
 		Assert.True(Play.Active("btnRight"));
 		Play.Wait(1.7f);
 		Play.Click("btnBuy");
-		Assert.Equal(1, PlayerPrefs.GetInt(Scenes.GunNames[2] + "Available"));
+		Assert.Equal(1, PlayerPrefs.GetInt(Scenes.GunNames[2] + "Available", 0));
 		Play.Click("btnLeft");
 		Assert.Equal("15000", Play.Find("priceLabel").GetComponent<UILabel>().text);
 		Play.Wait(1.7f);
@@ -174,12 +174,12 @@ public class MenuTests
 		Play.Load(Scenes.LevelSelection);
 		Play.Find("LevelHandler").GetComponent<SelectionHandler>().clickLevel(Play.Find("2"));
 		Play.Settle();
-		Assert.Equal(2, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.Equal(2, PlayerPrefs.GetInt("CurrentLevel", 0));
 		Assert.Equal(Scenes.Gameplay, Application.loadedLevel);
 
 		Play.Load(Scenes.LevelSelection);
 		Play.Click("3");
-		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel", 0));
 		Assert.Equal(Scenes.Gameplay, Application.loadedLevel);
 	}
 }

@@ -50,8 +50,8 @@ public class MissionTests
 		points.totalHeadShot = 1;
 		Play.Click("btnMissionStart");
 		Play.Wait(1.5f);
-		Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins"));
-		Assert.Equal(20, PlayerPrefs.GetInt("NoOfLevelsCleared"));
+		Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins", 0));
+		Assert.Equal(20, PlayerPrefs.GetInt("NoOfLevelsCleared", 0));
 		Assert.False(handler.HudPanel.activeSelf);
 		Play.Wait(3);
 		Assert.False(handler.MissionCompletePanel.activeSelf);
@@ -59,13 +59,13 @@ public class MissionTests
 		Assert.True(handler.MissionCompletePanel.activeSelf);
 		Assert.Contains("Mission complete adds showed", Play.Out.ToString());
 		Assert.Contains(" ad shown", Play.Out.ToString());
-		Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins", 0));
 
 		handler = Play.Level(17);
 		PlayerPrefs.SetInt("NoOfLevelsCleared", 3);
 		Play.Click("btnMissionStart");
 		Play.Wait(1.5f);
-		Assert.Equal(17, PlayerPrefs.GetInt("NoOfLevelsCleared"));
+		Assert.Equal(17, PlayerPrefs.GetInt("NoOfLevelsCleared", 0));
 	}
 
 	[Fact]
@@ -147,7 +147,7 @@ public class MissionTests
 		Play.Click("btnMore");
 		Assert.Contains("Open URL: https://store.example/apps/details?id=com.example.game", Play.Out.ToString());
 		Play.Click("btnNext");
-		Assert.Equal(18, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.Equal(18, PlayerPrefs.GetInt("CurrentLevel", 0));
 		Assert.Equal(Scenes.Gameplay, Application.loadedLevel);
 		Assert.StartsWith("Level 18:", Play.Find("MissionBrief").GetComponent<UILabel>().text);
 	}

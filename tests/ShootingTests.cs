@@ -64,8 +64,8 @@ public class ShootingTests
 		Assert.Equal(0, Play.Count("BulletCamera(Clone)"));
 		Assert.True(victim.GetComponent<Status>().hp <= 0);
 		Assert.True(handler.MissionCompletePanel.activeSelf);
-		Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins"));
-		Assert.Equal(1, PlayerPrefs.GetInt("NoOfLevelsCleared"));
+		Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins", 0));
+		Assert.Equal(1, PlayerPrefs.GetInt("NoOfLevelsCleared", 0));
 	}
 
 	[Fact]
