@@ -136,11 +136,6 @@ namespace UnityEngine
 			return !c.destroyed && c.gameObject.activeInHierarchy && (b == null || b.enabledValue);
 		}
 
-		internal static void Enter(GameObject go)
-		{
-			Refresh(go);
-		}
-
 		/// <summary>Awake once an object is active, OnEnable and OnDisable as scripts turn on and off.</summary>
 		internal static void Refresh(GameObject go)
 		{

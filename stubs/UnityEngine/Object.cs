@@ -45,7 +45,7 @@ namespace UnityEngine
 			foreach (var pair in map)
 				if (pair.Key is Component && !(pair.Key is Transform))
 					CopyFields(pair.Key, pair.Value, map);
-			Engine.Enter(copy);
+			Engine.Refresh(copy);
 			return (T)map[original];
 		}
 
