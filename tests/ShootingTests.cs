@@ -40,6 +40,7 @@ public class ShootingTests
 		}
 
 		Play.Shoot("Head");
+		Assert.Equal(1, handler.GetComponent<TotalPointsScript>().totalHeadShot);
 		GameObject dead = System.Array.Find(soldiers, s => s.tag != "Enemy");
 		Assert.True(dead.GetComponent<Status>().hp <= 0);
 		Assert.Equal(0f, dead.GetComponent<NavMeshAgent>().speed);
@@ -48,23 +49,25 @@ public class ShootingTests
 		Assert.False(dead);
 	}
 
-	[Fact]
-	public void LastEnemyGetsTheBulletCamera()
+	[Theory]
+	[InlineData("Enemy", 100, 100)]
+	[InlineData("Head", -20, 200)]
+	public void LastEnemyGetsTheBulletCamera(string aim, int hpFrozen, int coins)
 	{
 		LevelHandler handler = Play.Level(1);
 		Play.Click("btnMissionStart");
 		Play.Wait(1);
-		Play.Shoot("Enemy");
+		Play.Shoot(aim);
 		GameObject victim = Play.Find("HiddenSoldier1");
 		Assert.Equal("Untagged", victim.tag);
-		Assert.Equal(100, victim.GetComponent<Status>().hp);
+		Assert.Equal(hpFrozen, victim.GetComponent<Status>().hp);
 		Assert.Equal(0f, victim.GetComponent<Animator>().speed);
 		Assert.Equal(1, Play.Count("BulletCamera(Clone)"));
 		Play.Wait(6);
 		Assert.Equal(0, Play.Count("BulletCamera(Clone)"));
 		Assert.True(victim.GetComponent<Status>().hp <= 0);
 		Assert.True(handler.MissionCompletePanel.activeSelf);
-		Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins", 0));
+		Assert.Equal(coins, PlayerPrefs.GetInt("TotalCoins", 0));
 		Assert.Equal(1, PlayerPrefs.GetInt("NoOfLevelsCleared", 0));
 	}
 

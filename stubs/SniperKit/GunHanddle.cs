@@ -1,5 +1,6 @@
 // Stand-in for the sniper kit's gun handler on the Player: fires the current gun along the main
-// camera's view, zooms, and switches between the guns the player owns.
+// camera's view, hands a hit to the hitters on the hit object and on each object above it, zooms,
+// and switches between the guns the player owns.
 using UnityEngine;
 
 public class GunHanddle : MonoBehaviour
@@ -14,7 +15,7 @@ public class GunHanddle : MonoBehaviour
 
 	/// <summary>
 	/// Makes a bullet, tells the scene's action preset, and on a hit calls every AS_BulletHiter on
-	/// the hit object.
+	/// the hit object, then on each object above it up to the root.
 	/// </summary>
 	public void Shoot()
 	{
@@ -41,8 +42,9 @@ public class GunHanddle : MonoBehaviour
 			preset.TargetDetected(bullet, target, hit.point);
 			preset.TargetHited(bullet, target, hit.point);
 		}
-		foreach (Component c in hit.collider.gameObject.components.ToArray())
-			if (c is AS_BulletHiter && !c.destroyed) (c as AS_BulletHiter).OnHit(hit, bullet);
+		for (Transform t = hit.collider.transform; t != null; t = t.parent)
+			foreach (Component c in t.gameObject.components.ToArray())
+				if (c is AS_BulletHiter && !c.destroyed) (c as AS_BulletHiter).OnHit(hit, bullet);
 	}
 
 	public void Zoom()
