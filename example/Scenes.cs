@@ -143,11 +143,13 @@ public static class Scenes {
 			selection.allLocks[i] = Make("Lock" + (i + 1), selection.allLevelsBtn[i]);
 			selection.allLocks[i].AddComponent<UISprite>();
 		}
+		// The first page shows: the left arrow is hidden, as MoveLeft leaves it there.
 		foreach (string name in new[] { "btnRightArrow", "btnLeftArrow" })
 		{
-			GameObject arrow = Make(name);
+			GameObject arrow = Make(name, null, name == "btnRightArrow");
 			arrow.AddComponent<Animation>();
 			arrow.AddComponent<LevelSelectionButtonClicks>();
+			if (arrow.activeSelf) selection.rightArrowBtn = arrow; else selection.leftArrowBtn = arrow;
 		}
 
 		GameObject pathObj = Make("Path", selection.myPanel);

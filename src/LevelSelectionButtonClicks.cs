@@ -21,8 +21,8 @@ public class LevelSelectionButtonClicks : MonoBehaviour {
 		selectionPanel=handlerObj.GetComponent<SelectionHandler>().myPanel;
 		clearLevelNumber=PlayerPrefs.GetInt("NoOfLevelsCleared",13);
 		soundPlayerObj=handlerObj.GetComponent<SoundPlayerScript>();
-		rightArrow=GameObject.Find("btnRightArrow");
-		leftArrow=GameObject.Find("btnLeftArrow");
+		rightArrow=handlerObj.GetComponent<SelectionHandler>().rightArrowBtn;
+		leftArrow=handlerObj.GetComponent<SelectionHandler>().leftArrowBtn;
 	}
 	
 	// Update is called once per frame

@@ -4,6 +4,8 @@ public class SelectionHandler : MonoBehaviour {
 	public GameObject myPanel;
 	public GameObject[] allLevelsBtn;
 	public GameObject[] allLocks;
+	public GameObject rightArrowBtn;
+	public GameObject leftArrowBtn;
 	string isLevel3Clear;
 	string isLevel5Clear;
 	string isLevel6Clear;

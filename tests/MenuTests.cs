@@ -159,6 +159,7 @@ public class MenuTests
 		Assert.True(Play.Active("PathEnd"));
 
 		Transform panel = Play.Find("LevelPanel").transform;
+		Assert.False(Play.Active("btnLeftArrow"));
 		Play.Click("btnRightArrow");
 		Play.Wait(12.5f);
 		Assert.True(panel.position.x < -1.4f);
