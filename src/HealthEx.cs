@@ -41,7 +41,7 @@ public class HealthEx : MonoBehaviour
         hp -= damage;
 
         // Only a surviving animal plays the hit reaction and pauses; RunAgain resumes it one
-        // second later.
+        // second later, unless it dies first.
         if (hp > 0)
         {
 
@@ -84,7 +84,9 @@ public class HealthEx : MonoBehaviour
     }
     public void Dead(int index)
     {
-        // The index is unused; gravity and the fixed knock force come one second later.
+        // The index is unused; gravity and the fixed knock force come one second later. A run still
+        // pending from an earlier hit is dropped.
+        CancelInvoke("RunAgain");
         Invoke("addF", 1);
     }
     void addF()

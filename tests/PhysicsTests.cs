@@ -77,5 +77,15 @@ public class PhysicsTests
 		Assert.Equal(0, Play.Count("Blast(Clone)"));
 		Assert.True(body.useGravity);
 		Assert.True(body.velocity.x > 0);
+
+		// Hit, then killed within the second: the dead animal does not run on.
+		GameObject animal = Play.Body("Animal", 10, 30, "Untagged");
+		animal.AddComponent<Rigidbody>().useGravity = false;
+		HealthEx health = animal.AddComponent<HealthEx>();
+		health.ApplyDamage(40, Vector3.zero, 0);
+		Play.Wait(0.5f);
+		health.ApplyDamage(60, Vector3.zero, 0);
+		Play.Wait(1);
+		Assert.Equal("getHit", animal.GetComponent<Animation>().clip);
 	}
 }
