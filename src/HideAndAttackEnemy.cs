@@ -41,8 +41,9 @@ public class HideAndAttackEnemy : MonoBehaviour
         if (isChange)
         {
             // Within 2 units, a hide point waits 2 seconds and an attack point fires for 4. A
-            // point with any other tag clears isChange, and nothing sets it again.
-            if (agent.remainingDistance <= 2)
+            // point with any other tag clears isChange, and nothing sets it again. A path still
+            // being computed has no remaining distance to go by yet.
+            if (!agent.pathPending && agent.remainingDistance <= 2)
             {
                 if (allPos[assignPos].tag == "hideP")
                 {
@@ -86,12 +87,7 @@ public class HideAndAttackEnemy : MonoBehaviour
 
                 transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(allPos[assignPos].transform.position - transform.position), Time.deltaTime * 1.0f);
 
-                // On a repeat draw, the destination changes only while tagged Enemy. Otherwise the
-                // agent keeps its old target.
-                if (tag == "Enemy")
-                {
-                    agent.destination = allPos[assignPos].transform.position;
-                }
+                agent.destination = allPos[assignPos].transform.position;
             }         
             
         }

@@ -19,6 +19,9 @@ namespace UnityEngine.AI
 
 		public float remainingDistance { get { return hasTarget ? Vector3.Distance(transform.position, target) : 0f; } }
 
+		/// <summary>A straight path is known at once: never pending.</summary>
+		public bool pathPending { get { return false; } }
+
 		public void Stop(bool stopUpdates) { stopped = true; }
 
 		public void Resume() { stopped = false; }
