@@ -38,9 +38,8 @@ public class TowerEnemyAI : MonoBehaviour {
 			if(agent.remainingDistance <= 1)
 			{
 				int randomNumber ;
-				// The integer Range excludes the upper bound, so this picks index 0, 1 or 2, and
-				// allPos needs at least three entries.
-				randomNumber = Random.Range(0,3);
+				// The integer Range excludes the upper bound, so this picks any index of allPos.
+				randomNumber = Random.Range(0,allPos.Length);
 				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(allPos[randomNumber].transform.position - transform.position), Time.deltaTime * 1f);
 				agent.destination = allPos[randomNumber].transform.position;
 			}
