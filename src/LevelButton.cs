@@ -5,7 +5,7 @@ public class LevelButton : MonoBehaviour {
 	GameObject[] allLocksSprite;
 	// Use this for initialization
 	void Start () {
-		handlerObj=GameObject.Find("LevelHandler") as GameObject;
+		handlerObj=GameObject.Find("LevelHandler");
 		allLocksSprite=handlerObj.GetComponent<SelectionHandler>().allLocks;
 	}
 	

@@ -33,7 +33,7 @@ public class ShellDrop : MonoBehaviour
 
 
 		if (ParticleHit) {
-			GameObject go = Instantiate (ParticleHit, transform.position, transform.rotation) as GameObject;
+			GameObject go = Instantiate (ParticleHit, transform.position, transform.rotation);
 			Destroy (go, 3);
 		}
 	}

@@ -39,7 +39,7 @@ public class lineHandler : MonoBehaviour {
 
 	public void FireEnemyBullet()
 	{
-		GameObject k = Instantiate(bullet, transform.position, transform.rotation) as GameObject;
+		Instantiate(bullet, transform.position, transform.rotation);
 
 		GameObject [] allAIs = GameObject.FindGameObjectsWithTag("Enemy");
 		int noOfAIs = allAIs.Length;
