@@ -47,7 +47,6 @@ public class LevelHandler : MonoBehaviour {
 		// allSkyBox must hold at least one material, or the index fails.
 		RenderSettings.skybox = allSkyBox[Random.Range(0, allSkyBox.Length)];
 		
-		int currenttt = PlayerPrefs.GetInt("CurrentLevel", 1);
 		
 		
 		

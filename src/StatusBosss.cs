@@ -92,9 +92,7 @@ public class StatusBosss : MonoBehaviour
     /// </summary>
     public void Dead(int index)
     {
-        float tempVal = healthBarr.fillAmount;
-
-        healthBarr.fillAmount = tempVal - 0.3f;
+        healthBarr.fillAmount -= 0.3f;
     }
     void TimeStabler()
     {

@@ -59,7 +59,6 @@ public class WallEnemyAI : MonoBehaviour {
 		randomPoint += transform.position;
 		NavMeshHit hit;
 		NavMesh.SamplePosition(randomPoint, out hit, walkRadius, 1);
-		Vector3 position = hit.position;
-		return position;
+		return hit.position;
 	}
 }
