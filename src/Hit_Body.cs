@@ -55,9 +55,9 @@ public class Hit_Body : AS_BulletHiter {
 					// The guard stops repeat hits on this collider from spawning a second bullet
 					// camera.
 					if (!isBulletCamGenerated) {
-						GameObject x = Instantiate (myBullet, GameObject.Find ("FirePointt").transform.position, Quaternion.identity);
-						x.transform.LookAt (hit.transform);
-						x.GetComponent<BulletCameraaaScript> ().target = hit.point;
+						GameObject bulletCam = Instantiate (myBullet, GameObject.Find ("FirePointt").transform.position, Quaternion.identity);
+						bulletCam.transform.LookAt (hit.transform);
+						bulletCam.GetComponent<BulletCameraaaScript> ().target = hit.point;
 						isBulletCamGenerated = true;
 					}
 				} else {

@@ -26,14 +26,14 @@ public class Level29Sc : MonoBehaviour
 
     void GenerateEnemy()
     {
-        GameObject[] enname = GameObject.FindGameObjectsWithTag("EnemyGenPos");
+        GameObject[] allGens = GameObject.FindGameObjectsWithTag("EnemyGenPos");
         if (totalEnemiesGenerated < 16)
         {
 
             totalEnemiesGenerated = totalEnemiesGenerated + 1;
             // Integer Random.Range excludes its max, so every spawn point can be picked; needs at
             // least one EnemyGenPos object.
-            Instantiate(EscapeEnemy, enname[Random.Range(0, enname.Length)].transform.position, Quaternion.identity);
+            Instantiate(EscapeEnemy, allGens[Random.Range(0, allGens.Length)].transform.position, Quaternion.identity);
 
         }
     }

@@ -30,8 +30,8 @@ public class RewardLabelController : MonoBehaviour
     /// </summary>
     void ShowRewardLabel()
     {
-        int n1;
-        if (int.TryParse(lvlNo, out n1) && n1 == selectedLevel)
+        int levelToShow;
+        if (int.TryParse(lvlNo, out levelToShow) && levelToShow == selectedLevel)
         {
             GetComponent<UILabel>().text = hiddenTextt;
             GetComponent<Animation>().Play("anim_hiddenText");

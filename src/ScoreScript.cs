@@ -147,14 +147,14 @@ public class ScoreScript : MonoBehaviour {
 	void HidingGunMethod()
 	{
 		(playerObj.GetComponent<FPSInputController>()).enabled = false;
-		GameObject[] indexxOfGun =GameObject.FindGameObjectsWithTag("myGuns");
+		GameObject[] allGuns =GameObject.FindGameObjectsWithTag("myGuns");
 		
 		
 		
-		foreach(GameObject akk in indexxOfGun){
-			if(akk.activeInHierarchy){
-				print(akk.name);
-				akk.GetComponent<Gun>().Zooming = false;
+		foreach(GameObject gun in allGuns){
+			if(gun.activeInHierarchy){
+				print(gun.name);
+				gun.GetComponent<Gun>().Zooming = false;
 			}
 		}
 	}
@@ -211,14 +211,14 @@ public class ScoreScript : MonoBehaviour {
 		if(isMissionCompleteAddsShown)
 		{
 
-			GameObject[] indexxOfGun =GameObject.FindGameObjectsWithTag("myGuns");
+			GameObject[] allGuns =GameObject.FindGameObjectsWithTag("myGuns");
 
 			
 			
-			foreach(GameObject akk in indexxOfGun){
-				if(akk.activeInHierarchy){
-					print(akk.name);
-					akk.GetComponent<Gun>().enabled = false;
+			foreach(GameObject gun in allGuns){
+				if(gun.activeInHierarchy){
+					print(gun.name);
+					gun.GetComponent<Gun>().enabled = false;
 				}
 			}
 
